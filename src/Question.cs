@@ -1,0 +1,7 @@
+namespace IxsaFen
+{
+    public class Question
+    {
+        public int CorrectIndex { get; set; }
+    }
+}
