@@ -30,6 +30,11 @@ namespace IxsaFen
             {
                 _questions = value;
                 RaisePropertyChanged("Questions");
+                RaisePropertyChanged("ActiveQuestion");
+                RaisePropertyChanged("Answer1Bg");
+                RaisePropertyChanged("Answer2Bg");
+                RaisePropertyChanged("Answer3Bg");
+                RaisePropertyChanged("Answer4Bg");
             }
         }
         public bool ShowAnswer
@@ -73,6 +78,10 @@ namespace IxsaFen
                 _questionIndex = value;
                 RaisePropertyChanged("QuestionIndex");
                 RaisePropertyChanged("ActiveQuestion");
+                RaisePropertyChanged("Answer1Bg");
+                RaisePropertyChanged("Answer2Bg");
+                RaisePropertyChanged("Answer3Bg");
+                RaisePropertyChanged("Answer4Bg");
             }
         }
         /// <summary>

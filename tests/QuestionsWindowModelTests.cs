@@ -27,7 +27,8 @@ namespace IxsaFen.Tests
             model.QuestionIndex = 1;
 
             Assert.Same(questions[1], model.ActiveQuestion);
-            Assert.Equal(new[] { "Questions", "QuestionIndex", "ActiveQuestion" }, names);
+            Assert.Equal("Questions ActiveQuestion Answer1Bg Answer2Bg Answer3Bg Answer4Bg " +
+                "QuestionIndex ActiveQuestion Answer1Bg Answer2Bg Answer3Bg Answer4Bg", string.Join(" ", names));
         }
 
         [Fact]
