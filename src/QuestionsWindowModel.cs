@@ -12,7 +12,7 @@ namespace IxsaFen
         private bool _showAnswer;
         private int _questionIndex;
 
-        private static Brush WhiteBrush, BlueBrush;
+        private static Brush WhiteBrush, YellowBrush;
 
         /// <summary>
         /// Both brushes are created once and shared by every instance.
@@ -20,7 +20,7 @@ namespace IxsaFen
         static QuestionsWindowModel()
         {
             WhiteBrush = new SolidColorBrush(Color.FromArgb(255, 255, 255, 255));
-            BlueBrush = new SolidColorBrush(Color.FromArgb(255, 255, 255, 0));
+            YellowBrush = new SolidColorBrush(Color.FromArgb(255, 255, 255, 0));
         }
 
         public Question[] Questions
@@ -58,16 +58,16 @@ namespace IxsaFen
         /// questions loaded. A CorrectIndex outside 0 to 3 leaves all four answers white.
         /// </summary>
         public Brush Answer1Bg=>_showAnswer && ActiveQuestion.CorrectIndex==0
-                    ? BlueBrush
+                    ? YellowBrush
                     : WhiteBrush;
         public Brush Answer2Bg => _showAnswer && ActiveQuestion.CorrectIndex == 1
-                    ? BlueBrush
+                    ? YellowBrush
                     : WhiteBrush;
         public Brush Answer3Bg => _showAnswer && ActiveQuestion.CorrectIndex == 2
-                    ? BlueBrush
+                    ? YellowBrush
                     : WhiteBrush;
         public Brush Answer4Bg => _showAnswer && ActiveQuestion.CorrectIndex == 3
-                    ? BlueBrush
+                    ? YellowBrush
                     : WhiteBrush;
 
         public int QuestionIndex
